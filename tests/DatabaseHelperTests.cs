@@ -1,4 +1,3 @@
-using System;
 using System.Data.SqlClient;
 using Xunit;
 
@@ -9,7 +8,7 @@ public class DatabaseHelperTests
     {
         Assert.Equal("admin", DatabaseHelper.ExecuteScalarQuery("SELECT name FROM admin WHERE id = 1"));
         Assert.Equal("", DatabaseHelper.ExecuteScalarQuery("SELECT NULL"));
-        Assert.Throws<NullReferenceException>(() => DatabaseHelper.ExecuteScalarQuery("SELECT name FROM admin WHERE id = -1"));
+        Assert.Null(DatabaseHelper.ExecuteScalarQuery("SELECT name FROM admin WHERE id = -1"));
         Assert.Throws<SqlException>(() => DatabaseHelper.ExecuteScalarQuery("SELECT name FROM nosuchtable"));
     }
 }

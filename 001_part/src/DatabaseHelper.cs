@@ -23,8 +23,8 @@ public class DatabaseHelper
             cons.Open();
             using (SqlCommand cmd = new SqlCommand(que, cons))
             {
-                // No rows gives null, so ToString throws; a database NULL gives an empty string.
-                string res = cmd.ExecuteScalar().ToString();
+                // No rows gives null; a database NULL gives an empty string.
+                string res = cmd.ExecuteScalar()?.ToString();
                 return res;
             }
         }

@@ -4,7 +4,7 @@
         <Fields>
             <asp:TemplateField>
                 <EditItemTemplate>
-                    <asp:LinkButton ID="LinkButton1" runat="server" CommandName="Delete" Text="Delete" />
+                    <asp:LinkButton ID="LinkButton1" runat="server" CommandName="Delete" OnClientClick="return confirm('确定删除吗');" Text="Delete" />
                 </EditItemTemplate>
             </asp:TemplateField>
         </Fields>
