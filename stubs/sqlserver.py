@@ -1,7 +1,7 @@
 # Stand-in for SQL Server: a small TDS listener that hands each statement to SQLite.
 # It answers only what System.Data.SqlClient sends for this site: PRELOGIN (no TLS), LOGIN7 (any
 # login), SQL batches and sp_executesql calls with integer and nvarchar parameters.
-# Usage: python3 sqlserver.py DBFILE SCHEMA [PORT]; DBFILE is made from SCHEMA when it is missing.
+# Usage: python3 sqlserver.py DBFILE SCHEMA; DBFILE is made from SCHEMA when it is missing.
 import os, socket, socketserver, sqlite3, struct, sys
 
 COLLATION = b"\x09\x04\xd0\x00\x34"
@@ -94,5 +94,4 @@ if __name__ == "__main__":
         with open(sys.argv[2]) as schema:
             sqlite3.connect(sys.argv[1]).executescript(schema.read())
     socketserver.ThreadingTCPServer.allow_reuse_address = True
-    port = int(sys.argv[3]) if len(sys.argv) > 3 else 1433
-    socketserver.ThreadingTCPServer(("localhost", port), Connection).serve_forever()
+    socketserver.ThreadingTCPServer(("localhost", 1433), Connection).serve_forever()
