@@ -4,12 +4,12 @@
 set -e
 cd "$(dirname "$0")"
 dotnet build admin.csproj
-db=002_part/src/App_Data/admin.db
+db=src/App_Data/admin.db
 [ "$1" = test ] && db=$(mktemp -d)/admin.db
 trap 'kill $(jobs -p) 2>/dev/null' EXIT
 trap exit INT TERM
-python3 stubs/sqlserver.py "$db" 002_part/src/App_Data/admin.sql &
-fastcgi-mono-server4 --applications=/:002_part/src --socket=tcp:127.0.0.1:9000 &
+python3 stubs/sqlserver.py "$db" src/App_Data/admin.sql &
+fastcgi-mono-server4 --applications=/:src --socket=tcp:127.0.0.1:9000 &
 nginx -p . -c nginx.conf &
 [ "$1" = test ] || { wait; exit; }
 until curl -sf http://127.0.0.1:8080/admin.aspx > /dev/null; do sleep 2; done
