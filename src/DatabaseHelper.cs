@@ -7,25 +7,23 @@ public class DatabaseHelper
     {
     }
     /// <summary>
-    /// Returns it unopened; the caller must open and dispose it.
+    /// Returns a connection to the admin database, unopened; the caller must open and dispose it.
     /// </summary>
     public static SqlConnection CreateAdminConnection()
     {
-        SqlConnection cons = new SqlConnection(ConfigurationManager.
+        return new SqlConnection(ConfigurationManager.
                                     ConnectionStrings["adminConnectionString"].
                                     ConnectionString);
-        return cons;
     }
-    public static string ExecuteScalarQuery(string que)
+    public static string ExecuteScalarQuery(string query)
     {
-        using (SqlConnection cons = CreateAdminConnection())
+        using (SqlConnection connection = CreateAdminConnection())
         {
-            cons.Open();
-            using (SqlCommand cmd = new SqlCommand(que, cons))
+            connection.Open();
+            using (SqlCommand cmd = new SqlCommand(query, connection))
             {
                 // No rows gives null; a database NULL gives an empty string.
-                string res = cmd.ExecuteScalar()?.ToString();
-                return res;
+                return cmd.ExecuteScalar()?.ToString();
             }
         }
     }
